@@ -1,5 +1,5 @@
 /*
- * Removes this object on the first frame that b.cansInLevel reads zero.
+ * Removes this object on the first frame that M_Game.cansInLevel reads zero.
  */
 using UnityEngine;
 using System;
@@ -8,7 +8,7 @@ using System;
 public class DestroyMayatnik : MonoBehaviour {
 
 	public void Update () {
-		if (b.cansInLevel == 0)
+		if (M_Game.cansInLevel == 0)
 			Destroy (gameObject);
 	}
 }

@@ -21,13 +21,15 @@ public class GameOverScript : MonoBehaviour {
 	bool start = true;
 	
 	public void GameOver () {
-		if (b.cansInLevel > 0 && !CanMovingDef.isMovinCans && 
+		if (M_Game.cansInLevel > 0 && !CanMovingDef.isMovinCans && 
 		    ImpulseAndAngleController.countOfShootings + 1 < 1){
 			gameOver = true;
 			ScoreSistem.startMultiplShowing = false;
 			ImpulseAndAngleController.isItFirstShoot = true;
 		
 			PauseFadeOut();
+			playAgainBtn.SetActive(true);
+			GoToMainMenuBtn.SetActive(true);
 						
 			// StartGameOverScene acts only after alpha has been clamped to exactly 1. Rising from
 			// 0 at 0.5 per second, that takes about two seconds of repeated frames.
@@ -62,8 +64,8 @@ public class GameOverScript : MonoBehaviour {
 				Destroy (cans [i]);
 			}
 			ScoreSistem.countOfShootChoisesInLevel = 2;
-			b.cansInLevel = 0;
-			b.currentLevel = 0;
+			M_Game.cansInLevel = 0;
+			M_Game.currentLevel = 0;
 			ImpulseAndAngleController.isItFirstShoot = true;
 			gameOver = false;
 			if (Application.loadedLevelName == "TinShot2")

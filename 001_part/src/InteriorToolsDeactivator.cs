@@ -11,7 +11,7 @@ public class InteriorToolsDeactivator : MonoBehaviour
 	}
 	public virtual void DestroyTool()
 	{
-		if(b.cansInLevel == 0)
+		if(M_Game.cansInLevel == 0)
 		{
 			Destroy(gameObject);
 			print("Tool " + gameObject.name + " destroyed");

@@ -109,8 +109,8 @@ public class IsBtnPress : MonoBehaviour
 					Destroy(cans[i]);
 				
 				ScoreSistem.countOfShootChoisesInLevel = 2;
-				b.cansInLevel = 0;
-				b.currentLevel = 0;
+				M_Game.cansInLevel = 0;
+				M_Game.currentLevel = 0;
 			}
 			
 			else if(gameObject.name == "BackToMainMenuBtn" && startFunction == true)

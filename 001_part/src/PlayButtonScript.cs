@@ -113,8 +113,8 @@ public class PlayButtonScript : MonoBehaviour
 					Destroy(cans[i]);
 
 				ScoreSistem.countOfShootChoisesInLevel = 2;
-				b.cansInLevel = 0;
-				b.currentLevel = 0;
+				M_Game.cansInLevel = 0;
+				M_Game.currentLevel = 0;
 				// Clearing gameOver here makes the next frame's else branch hide and reset both
 				// game-over buttons.
 				GameOverScript.gameOver = false;

@@ -17,8 +17,8 @@ public class ReloadBtnScript2NGUI : MonoBehaviour
 				Destroy(cans[i]);
 			
 			ScoreSistem.countOfShootChoisesInLevel = 2;
-			b.cansInLevel = 0;
-			b.currentLevel = 0;
+			M_Game.cansInLevel = 0;
+			M_Game.currentLevel = 0;
 			PlayerPrefs.SetInt("StartReloadLvl", 0);
 		}
 	}

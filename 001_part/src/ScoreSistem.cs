@@ -19,20 +19,22 @@ public class ScoreSistem : MonoBehaviour
 	/// </summary>
 	public virtual void Multiplier()
 	{
-		if(b.cansInLevel == 0 && countOfShootChoisesInLevel == 1)
+		if(M_Game.cansInLevel == 0 && countOfShootChoisesInLevel == 1)
 		{
 			multiplier++;
 			countOfShootChoisesInLevel = 0;
 			PlayerPrefs.SetInt("Multiplier", multiplier);
 			PlayerPrefs.SetInt("StartMultipShowing", 1);
+			startMultiplShowing = true;
 			audio.PlayOneShot(applauseSound);
 			print("Multiplier ++ #1: " + PlayerPrefs.GetInt("Multiplier"));
 		}
-		else if(b.cansInLevel == 0 && countOfShootChoisesInLevel > 1)
+		else if(M_Game.cansInLevel == 0 && countOfShootChoisesInLevel > 1)
 		{
 			multiplier = 1;
 			PlayerPrefs.SetInt("Multiplier", multiplier);
 			PlayerPrefs.SetInt("StartMultipShowing", 0);
+			startMultiplShowing = false;
 			print("Multiplier ++ #2: " + PlayerPrefs.GetInt("Multiplier"));
 		}
 		// Caps the multiplier at 5, for example 5 becomes 6, which becomes 5.

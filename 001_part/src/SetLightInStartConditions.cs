@@ -24,7 +24,7 @@ public class SetLightInStartConditions : MonoBehaviour
 	{
 		bool sw = true;
 		// && binds before ||, so game over alone is enough to reset.
-		if(b.cansInLevel == 0 && PlayerPrefs.GetInt("StartNextLevel") == 1  || GameOverScript.gameOver == sw)
+		if(M_Game.cansInLevel == 0 && PlayerPrefs.GetInt("StartNextLevel") == 1  || GameOverScript.gameOver == sw)
 		{
 			if(gameObject.name == "Directional light")
 			{

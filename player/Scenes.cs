@@ -1,0 +1,14 @@
+// The scene builders, by the scene names the scripts load.
+static partial class Scenes
+{
+	public static bool Build(string name)
+	{
+		global::Build.Clear();
+		switch (name)
+		{
+			case "TinShot2": TinShot2(); return true;
+			case "TinShotClassic": TinShotClassic(); return true;
+			default: return false;
+		}
+	}
+}
