@@ -248,6 +248,6 @@ static class Program
 		var gt = go.GetComponent<GUITexture>();
 		if (gt != null) Console.WriteLine("guitexture: " + (gt.enabled ? "enabled" : "disabled") + " inset " + gt.pixelInset + " texture " + Texture(gt.texture));
 		var animator = go.GetComponent<Animator>();
-		if (animator != null) Console.WriteLine("animator: " + (animator.enabled ? "enabled" : "disabled"));
+		if (animator != null) Console.WriteLine("animator: " + (animator.enabled ? "enabled" : "disabled") + (animator.runtimeAnimatorController != null ? " controller " + animator.runtimeAnimatorController.name : ""));
 	}
 }

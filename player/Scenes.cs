@@ -8,6 +8,7 @@ static partial class Scenes
 		{
 			case "TinShot2": TinShot2(); return true;
 			case "TinShotClassic": TinShotClassic(); return true;
+			case "TargetsCrusher": TargetsCrusher(); return true;
 			default: return false;
 		}
 	}
