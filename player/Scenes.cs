@@ -8,6 +8,10 @@ static partial class Scenes
 		{
 			case "TinShot2": TinShot2(); return true;
 			case "TinShotClassic": TinShotClassic(); return true;
+			case "MainMenu": MainMenu(); return true;
+			case "GameOverMenu": GameOverMenu(); return true;
+			case "GameOverMenuClassic": GameOverMenu(); return true;
+			case "TargetsCrusherGameOver": TargetsCrusherGameOver(); return true;
 			default: return false;
 		}
 	}
