@@ -24,9 +24,12 @@ static class Build
 		return go;
 	}
 
+	/// <summary>At the parent's origin.</summary>
 	public static GameObject Obj(string name, string tag = null, GameObject parent = null)
 	{
-		return Obj(name, Vector3.zero, tag, parent);
+		GameObject go = Obj(name, Vector3.zero, tag, parent);
+		go.transform.localPosition = Vector3.zero;
+		return go;
 	}
 
 	/// <summary>Takes the finished object out of the scene: an asset that Instantiate copies.</summary>

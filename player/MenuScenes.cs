@@ -13,12 +13,6 @@ static partial class Scenes
 		Add<ShootBall>(trigger).startShootCollider = trigger;
 	}
 
-	/// <summary>Obj puts a child at the world origin; a panel's children sit at the panel's origin.</summary>
-	static void Dock(GameObject panel)
-	{
-		foreach (Transform child in panel.transform) child.localPosition = Vector3.zero;
-	}
-
 	/// <summary>A mode button on the menu panel: PlayAgainBtn picks the scene by its name.</summary>
 	static GameObject ModeButton(string name, GameObject panel, GameObject neighbor)
 	{
@@ -69,7 +63,6 @@ static partial class Scenes
 
 		loc.recommendBtnLbl = HandlerButton<GoToGamePageBtn>("RecommendButton", menu, "GoToGamePage");
 		Add<LikeUsBtn>(Label("LikeUsLabel", "", menu).gameObject);
-		Dock(menu);
 
 		GameObject myGames = Obj("MyGamesButton", parent: games);
 		Add<AudioSource>(myGames);
@@ -79,7 +72,6 @@ static partial class Scenes
 		myGamesBtn.tapSound = Clip("tapSound");
 		loc.morePlayBtnLbl = HandlerButton<PlayInMyGamesBtn>("MorePlayButton", games, "OpenURL");
 		loc.morePlayBtnLbl2 = HandlerButton<PlayInMyGamesBtn>("MorePlayButton2", games, "PlayBasketballFrenzy", "UnlockNew10Lvls");
-		Dock(games);
 
 		GameObject banner = Obj("NewLevelBanner");
 		UILabel bannerLabel = Label("BannerLabel", "", banner);
@@ -161,8 +153,6 @@ static partial class Scenes
 		loc.mainMenuBtnLbl = Label("MainMenuLabel", "", toMenu).gameObject;
 		loc.bestScoreLbl = bestCaption;
 		loc.yourScoreLbl = yourScore;
-		Dock(scorePanel);
-		Dock(buttons);
 	}
 
 	/// <summary>GameOverMenu and GameOverMenuClassic: the panel over the levels playing behind.</summary>

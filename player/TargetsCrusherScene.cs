@@ -17,7 +17,6 @@ static partial class Scenes
 	static ScoreTriggersScript TargetRing(string name, float size, GameObject target)
 	{
 		GameObject ring = Obj(name, "ComboBoardTrig", target);
-		ring.transform.localPosition = Vector3.zero;
 		Box(ring, new Vector3(size, size, 0.6f), true);
 		var script = Add<ScoreTriggersScript>(ring);
 		script.targetFull = target;
@@ -37,7 +36,6 @@ static partial class Scenes
 		Box(target, new Vector3(6, 6, 0.5f));
 		var script = Add<TargetScript>(target);
 		GameObject pieces = Obj("Pieces", parent: target);
-		pieces.transform.localPosition = Vector3.zero;
 		for (int i = 0; i < 4; i++)
 		{
 			GameObject piece = Obj("Piece" + (i + 1), parent: pieces);
@@ -124,7 +122,7 @@ static partial class Scenes
 		flash.to = new Color(1, 1, 1, 0);
 		flash.duration = 0.5f;
 		flash.enabled = false;
-		Add<UIPlayTween>(combo.whiteScreenPanel);
+		Add<UIPlayTween>(combo.whiteScreenPanel).resetOnPlay = true;
 		GameObject mult = Obj("Multiplier3DForTargets");
 		Text("MultiplierText", Vector3.zero, "", mult);
 		combo.multipl3DTextPrefab = Prefab(mult);

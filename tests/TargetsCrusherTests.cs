@@ -72,9 +72,11 @@ public class TargetsCrusherTests
 	{
 		string output = PlayerRun.Run("TargetsCrusher", "wait 18; " + PlayerRun.Repeat(2, ThrowThroughRing)
 			+ "\nshow WhiteScreen; show \"Main Camera\"; show; wait 1; show \"Main Camera\"\n" + PlayerRun.Repeat(5, ThrowThroughRing)
-			+ "\nwait 1.1; show; press Ball; release 240 600; hit Ball(Clone)#1 FloorCatcher; show");
+			+ "\nshow WhiteScreen; wait 1.1; show; press Ball; release 240 600; hit Ball(Clone)#1 FloorCatcher; show");
 		string[] shows = Shows(output);
-		Assert.Contains("widget: color RGBA(1, 1, 1, 0.92)", shows[0]);
+		string[] flashes = output.Split("object: WhiteScreen");
+		Assert.Contains("widget: color RGBA(1, 1, 1, 0.92)", flashes[1]);
+		Assert.Contains("widget: color RGBA(1, 1, 1, 0.52)", flashes[2]);
 		Assert.Matches(@"animator: enabled\n(.|\n)*animator: disabled\n", output);
 		Assert.Contains("text: MultiplierText: 1", shows[1]);
 		Assert.Contains("object: Combo1(Clone)", shows[1]);

@@ -34,6 +34,13 @@ public abstract class UITweener : MonoBehaviour
 		enabled = true;
 	}
 
+	/// <summary>Back to the start of the given direction.</summary>
+	internal void Reset(bool forward)
+	{
+		factor = forward ? 0 : 1;
+		Apply(factor);
+	}
+
 	void Update()
 	{
 		factor = Mathf.Clamp01(factor + direction * (duration > 0 ? Time.deltaTime / duration : 1f));
@@ -77,15 +84,20 @@ public class TweenScale : UITweener
 	}
 }
 
-/// <summary>Plays the tweens on its target, its own object unless set.</summary>
+/// <summary>Plays the tweens on its target, its own object unless set, from their start when resetOnPlay.</summary>
 public class UIPlayTween : MonoBehaviour
 {
 	public GameObject tweenTarget;
+	public bool resetOnPlay;
 
 	public void Play(bool forward)
 	{
 		GameObject target = tweenTarget != null ? tweenTarget : gameObject;
-		foreach (UITweener tw in target.GetComponents<UITweener>()) tw.Play(forward);
+		foreach (UITweener tw in target.GetComponents<UITweener>())
+		{
+			if (resetOnPlay) tw.Reset(forward);
+			tw.Play(forward);
+		}
 	}
 }
 

@@ -38,6 +38,7 @@ namespace UnityEngine
 
 		static readonly List<GameObject> scene = new List<GameObject>();
 		static readonly List<Contact> contacts = new List<Contact>();
+		static readonly List<KeyValuePair<GameObject, string>> clicks = new List<KeyValuePair<GameObject, string>>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static GameObject mouseTarget;
 		static int frameCount;
@@ -102,6 +103,7 @@ namespace UnityEngine
 			invokes.Clear();
 			destroyQueue.Clear();
 			contacts.Clear();
+			clicks.Clear();
 			mouseTarget = null;
 			Application.loadedLevelName = name;
 			loading = true;
@@ -152,13 +154,10 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Sends a message to every script on the object, as a UI click would.</summary>
+		/// <summary>Sends a message to every script on the object in the next frame, as a UI click would.</summary>
 		public static void SendMessage(GameObject go, string method)
 		{
-			foreach (Component c in go.components.ToArray())
-			{
-				if (c is MonoBehaviour && !c.destroyed) Send((MonoBehaviour)c, method, null);
-			}
+			clicks.Add(new KeyValuePair<GameObject, string>(go, method));
 		}
 
 		/// <summary>Runs one frame of realSeconds; game time follows Time.timeScale.</summary>
@@ -178,6 +177,12 @@ namespace UnityEngine
 			}
 			DispatchContacts();
 			DispatchMouse();
+			var now = new List<KeyValuePair<GameObject, string>>(clicks);
+			clicks.Clear();
+			foreach (var click in now)
+			{
+				if (click.Key) SendAll(click.Key, click.Value, null);
+			}
 			foreach (MonoBehaviour mb in live)
 			{
 				if (mb.started && Alive(mb)) Send(mb, "Update", null);
