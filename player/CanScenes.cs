@@ -101,8 +101,8 @@ static partial class Scenes
 	/// <summary>
 	/// The core of every can scene: camera, GUIController, the game object with M_Game, the reload
 	/// object, the catcher, the fade widget, lights, signs, walls and the sound button. A play scene
-	/// adds ScoreSistem, GameOverScript and LastBall before the game object, so that a game over is
-	/// seen in the frame before M_Game would spawn another ball.
+	/// adds ScoreSistem, GameOverScript, LastBall and RestOfBalls before the game object, so that a
+	/// game over is seen in the frame before M_Game would spawn another ball.
 	/// </summary>
 	static Core CanCore(bool play)
 	{
@@ -143,6 +143,7 @@ static partial class Scenes
 			gos.spotLight1 = c.spot1.GetComponent<Light>();
 			gos.spotLight2 = c.spot2.GetComponent<Light>();
 			Add<LastBall>(Obj("LastBall"));
+			Obj("RestOfBalls");
 		}
 
 		c.fade = Obj("FadeInScreen");
@@ -305,7 +306,6 @@ static partial class Scenes
 		var blocks = Add<ShowMultiplierBlock>(Obj("ShowMultiplierBlock"));
 		blocks.multiplBlockParent = Obj("MultiplierAnchor");
 		blocks.multiplBlockPref = Prefab(block);
-		Obj("RestOfBalls");
 	}
 
 	static void TinShotClassic()

@@ -284,7 +284,7 @@ public class InGameMenu : MonoBehaviour
 		}
 		else if(!GameOverScript.gameOver)
 		{
-			relBtn.enabled = true;
+			relBtn.enabled = !IsBtnPress.isPauseOn;
 			pauseBtn.enabled = true;
 		}
 	}
