@@ -195,7 +195,6 @@ namespace UnityEngine
 		public Collider collider;
 
 		public Rigidbody rigidbody { get { return collider != null ? collider.rigidbody : null; } }
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
 	public struct ContactPoint
@@ -209,9 +208,6 @@ namespace UnityEngine
 		public GameObject gameObject;
 		public Collider collider;
 		public ContactPoint[] contacts;
-
-		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public static class Physics
