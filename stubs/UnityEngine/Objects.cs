@@ -101,7 +101,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (!engine && (!f.IsPublic || f.IsNotSerialized)) continue;
+					if (!engine && (!f.IsPublic || f.IsDefined(typeof(NonSerializedAttribute), false))) continue;
 					object value = f.GetValue(source);
 					Object o = value as Object;
 					if (!ReferenceEquals(o, null) && map.ContainsKey(o)) value = map[o];
