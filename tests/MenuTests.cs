@@ -4,11 +4,6 @@ using Xunit;
 
 public class MenuTests
 {
-	static int Count(string output, string line)
-	{
-		return Regex.Matches(output, Regex.Escape(line) + "\n").Count;
-	}
-
 	/// <summary>The texts appear in this order.</summary>
 	static void InOrder(string output, params string[] texts)
 	{
@@ -70,7 +65,7 @@ public class MenuTests
 			"ru_RU.UTF-8", "CurrentScore=7\nBestScore=3\n");
 		Assert.Contains("label: ScoreCountLabel: 0\nlabel: BestScoreCaption: Лучший результат:\nlabel: BestScoreLabel: 3", output);
 		Assert.Contains("pref: BestScore = 7\npref: CurrentScore = 7", output.Substring(0, output.IndexOf("sound:")));
-		Assert.Equal(7, Count(output, "sound: ticScoreSound"));
+		Assert.Equal(7, PlayerRun.Count(output, "sound: ticScoreSound\n"));
 		InOrder(output, "sound: ticScoreSound", "sound: stampSound", "sound: bestScoreChangeSound", "sound: applauseSound", "sound: sparksInBestScore");
 		Assert.Contains("label: ScoreCountLabel: 7\nlabel: BestScoreCaption: Лучший результат:\nlabel: BestScoreLabel: 7", output);
 		Assert.Contains("label: PlayAgainLabel: ИГРАТЬ ЕЩЕ РАЗ", output);
@@ -79,7 +74,7 @@ public class MenuTests
 		InOrder(output, "sound: tapSound", "timescale: 1.7", "scene: TinShot2");
 
 		output = PlayerRun.Run("GameOverMenuClassic", "wait 1; show; click MainMenuButton; wait 1", "uk_UA.UTF-8", "CurrentScoreClassic=2\nBestScoreClassic=5\n");
-		Assert.Equal(2, Count(output, "sound: ticScoreSound"));
+		Assert.Equal(2, PlayerRun.Count(output, "sound: ticScoreSound\n"));
 		InOrder(output, "sound: ticScoreSound", "sound: fooSound");
 		Assert.DoesNotContain("applauseSound", output);
 		Assert.Contains("label: BestScoreLabel: 5", output);

@@ -34,6 +34,12 @@ static class PlayerRun
 		}
 	}
 
+	/// <summary>How often the text stands in the output.</summary>
+	public static int Count(string output, string text)
+	{
+		return output.Split(text).Length - 1;
+	}
+
 	/// <summary>The same commands n times.</summary>
 	public static string Repeat(int n, string commands)
 	{

@@ -12,11 +12,6 @@ public class TargetsCrusherTests
 		return parts[1..];
 	}
 
-	static int Count(string text, string what)
-	{
-		return text.Split(what).Length - 1;
-	}
-
 	[Fact]
 	public void RoundCountsDownSpawnsTargetsAndSavesTheScoreAtZero()
 	{
@@ -24,8 +19,8 @@ public class TargetsCrusherTests
 		string[] shows = Shows(output);
 		Assert.Contains("text: TimeText: 00:60", shows[1]);
 		Assert.Contains("timescale: 2.4", shows[1]);
-		Assert.Equal(1, Count(shows[1], "object: Ball(Clone) at"));
-		Assert.Equal(1, Count(shows[1], "object: Target(Clone) at"));
+		Assert.Equal(1, PlayerRun.Count(shows[1], "object: Ball(Clone) at"));
+		Assert.Equal(1, PlayerRun.Count(shows[1], "object: Target(Clone) at"));
 		Assert.Matches(@"animator: enabled controller control(0\d|1[0-2])\n", shows[1]);
 		Assert.Contains("text: TimeText: 00:59", shows[2]);
 		Assert.DoesNotContain("time is up", shows[2]);
@@ -33,8 +28,8 @@ public class TargetsCrusherTests
 		Assert.Contains("text: TimeIsUpText: time is up", shows[3]);
 		Assert.Contains("pref: CurScoreBoardCrush = 3", shows[3]);
 		// One at once, then one every 3.5 to 6.5 s over 60 x 2.4 = 144 s: 1 + 144 / 6.5 to 1 + 144 / 3.5.
-		Assert.InRange(Count(shows[3], "object: Target(Clone) at"), 23, 42);
-		Assert.Equal(1, Count(shows[4], "object: Ball(Clone) at"));
+		Assert.InRange(PlayerRun.Count(shows[3], "object: Target(Clone) at"), 23, 42);
+		Assert.Equal(1, PlayerRun.Count(shows[4], "object: Ball(Clone) at"));
 		Assert.Contains("scene: TargetsCrusherGameOver", shows[4]);
 	}
 
@@ -43,11 +38,11 @@ public class TargetsCrusherTests
 	{
 		string output = PlayerRun.Run("TargetsCrusher", "wait 0.1; press Board; release 240 600; show; press Ball; release 240 600; show");
 		string[] shows = Shows(output);
-		Assert.Equal(1, Count(shows[1], "object: Ball(Clone) at"));
+		Assert.Equal(1, PlayerRun.Count(shows[1], "object: Ball(Clone) at"));
 		Assert.Contains("velocity (0.3, 0, 0)", shows[1]);
 		// Toward (0, 23.11, 65), 65 ahead of the camera, raised by 1.4, at 90.
 		Assert.Contains("object: Ball(Clone) at (-3.93, 1.38, 15.53) velocity (6.46, 38.02, 81.32)", shows[2]);
-		Assert.Equal(2, Count(shows[2], "object: Ball(Clone) at"));
+		Assert.Equal(2, PlayerRun.Count(shows[2], "object: Ball(Clone) at"));
 	}
 
 	[Fact]
@@ -60,7 +55,7 @@ public class TargetsCrusherTests
 		Assert.Contains("object: Target(Clone) at (0, 8, 85) velocity (0, 0, 3.95)", shows[1]);
 		Assert.Contains("object: Smoke(Clone)", shows[1]);
 		Assert.Contains("object: +2(Clone)", shows[1]);
-		Assert.Equal(Count(shows[2], "object: Target(Clone) at") - 1, Count(shows[3], "object: Target(Clone) at"));
+		Assert.Equal(PlayerRun.Count(shows[2], "object: Target(Clone) at") - 1, PlayerRun.Count(shows[3], "object: Target(Clone) at"));
 		Assert.Contains("object: +10(Clone)", shows[3]);
 		Assert.Contains("object: Piece1 active", shows[3]);
 		Assert.Contains("velocity: (-0.16, 0.27, 0)", shows[3]);
@@ -99,7 +94,7 @@ public class TargetsCrusherTests
 		Assert.Contains("object: BallShadow(Clone) at (-4.06, 0.88, 15.63)", shows[1]);
 		Assert.DoesNotContain("BallShadow", shows[2]);
 		Assert.DoesNotContain("Target(Clone)", shows[2]);
-		Assert.Equal(1, Count(shows[3], "object: Target(Clone) at"));
+		Assert.Equal(1, PlayerRun.Count(shows[3], "object: Target(Clone) at"));
 		Assert.DoesNotContain("Target(Clone)", shows[4]);
 		// 97.7 s of game time: no can yet; 102.5 s: one, rising.
 		Assert.Contains("text: TimeText: 00:20", shows[5]);
@@ -123,7 +118,7 @@ public class TargetsCrusherTests
 		Assert.Contains("text: BestScoreOnWall: Best: 42", shows[1]);
 		Assert.Contains("timescale: 0", shows[1]);
 		Assert.Contains("text: TimeText: 00:60", shows[1]);
-		Assert.Equal(1, Count(shows[1], "object: Ball(Clone) at"));
+		Assert.Equal(1, PlayerRun.Count(shows[1], "object: Ball(Clone) at"));
 		Assert.Contains("timescale: 2.4", shows[2]);
 		Assert.Contains("text: TimeText: 00:58", shows[2]);
 		Assert.Contains("text: ScoreText: 2", shows[2]);

@@ -12,11 +12,6 @@ public class TinShot2Tests
 	static readonly string ClearLevel = PlayerRun.Repeat(11, "hit Can CanDestroyTrigger") + "\nwait 0.7";
 	const string Throw = "press Ball; wait 0.2; release 240 500";
 
-	static int Count(string output, string text)
-	{
-		return Regex.Matches(output, Regex.Escape(text)).Count;
-	}
-
 	static float[] Velocity(string output)
 	{
 		Match m = Regex.Match(output, @"velocity: \(([-\d.]+), ([-\d.]+), ([-\d.]+)\)");
@@ -30,12 +25,12 @@ public class TinShot2Tests
 		string output = PlayerRun.Run("TinShot2", Open + "; show; " + ClearLevel + "\nshow\n" + PlayerRun.Repeat(24, "hit Ball CanBlue\n" + ClearLevel) + "\nshow");
 		string[] shows = output.Split("scene: TinShot2\nlabel:");
 		Assert.Equal(4, shows.Length);
-		Assert.Equal(3, Count(shows[1], "object: CanBlue(Clone)"));
+		Assert.Equal(3, PlayerRun.Count(shows[1], "object: CanBlue(Clone)"));
 		Assert.Contains("object: BallGreen(Clone)", shows[1]);
-		Assert.Equal(4, Count(shows[2], "object: CanBlue(Clone)"));
+		Assert.Equal(4, PlayerRun.Count(shows[2], "object: CanBlue(Clone)"));
 		Assert.Contains("log: Tool WoodBox2(Clone) destroyed", output);
 		Assert.Contains("log: RedCan is not kinematic", output);
-		Assert.Equal(3, Count(shows[3], "object: CanBlue(Clone)"));
+		Assert.Equal(3, PlayerRun.Count(shows[3], "object: CanBlue(Clone)"));
 		Assert.DoesNotContain("Mayatnik", shows[3]);
 	}
 
@@ -45,7 +40,7 @@ public class TinShot2Tests
 		string output = PlayerRun.Run("TinShot2", Open + "\n" + PlayerRun.Repeat(25, ClearLevel) + "\nshow", prefs: "UnlockNewLevels1=1\n");
 		Assert.Contains("log: numberOfLevels = 35", output);
 		Assert.Contains("object: Plane1(Clone)", output);
-		Assert.Equal(4, Count(output, "object: CanGreen(Clone)"));
+		Assert.Equal(4, PlayerRun.Count(output, "object: CanGreen(Clone)"));
 	}
 
 	[Fact]
@@ -148,7 +143,7 @@ public class TinShot2Tests
 		Assert.DoesNotContain("scene: GameOverMenu", again);
 		string[] shows = again.Split("scene: TinShot2\nlabel:");
 		Assert.Contains("gui: label \"0\"", shows[1]);
-		Assert.Equal(3, Count(shows[1], "object: CanBlue(Clone)"));
+		Assert.Equal(3, PlayerRun.Count(shows[1], "object: CanBlue(Clone)"));
 		Assert.Contains("object: BallBrown(Clone)", shows[1]);
 		Assert.Contains(" ScoreLabel: 1", shows[2]);
 		string leave = PlayerRun.Run("TinShot2", Open + "; " + Lose + "; press GoToMainMenuBtn; release GoToMainMenuBtn");
