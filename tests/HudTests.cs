@@ -14,6 +14,11 @@ public class HudTests
 		return Regex.Match(show, "guitexture: SoundBtn at .* texture (#\\d+)").Groups[1].Value;
 	}
 
+	static string MultiplierStar(string show)
+	{
+		return Regex.Match(show, "gui: label (#\\d+) at").Groups[1].Value;
+	}
+
 	[Fact]
 	public void OldGuiButtonsReloadPauseMuteAndLeave()
 	{
@@ -25,6 +30,10 @@ public class HudTests
 		Assert.Contains("gui: label \"1\" at (180, 13, 120, 60)", shows[2]);
 		Assert.Contains("guitexture: PauseBtn at (24, 728, 60, 60)", shows[2]);
 		Assert.Contains("guitexture: ReloadBtn at (396, 728, 60, 60)", shows[2]);
+		// The slider goes out to the right edge over 4 s, then back.
+		Assert.Contains("gui: label sliderTexture at (353.6, 190, 100, 100)", shows[3]);
+		Assert.Contains("gui: label sliderTexture at (401.8, 190, 100, 100)", shows[4]);
+		Assert.Equal(MultiplierStar(shows[2]), MultiplierStar(shows[4]));
 		Assert.DoesNotContain("guitexture: SoundBtn", shows[2]);
 		Assert.Contains("gui: label \"0\"", shows[3]);
 		Assert.Equal(3, Regex.Matches(shows[3], "object: CanBlue").Count);

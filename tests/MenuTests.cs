@@ -24,6 +24,8 @@ public class MenuTests
 			prefs: "BestScore=12\nBestScoreClassic=5\nBestScoreBoardCrush=30\n");
 		Assert.Contains("label: ScoresButtonLabel: SCORES", output);
 		Assert.Contains("label: LikeUsLabel: Dear friend!", output);
+		Assert.Contains("label: BannerLabel: Get 10 new amazing levels!", output);
+		Assert.Contains("label: UnlockButtonLabel: UNLOCK!", output);
 		Assert.Contains("timescale: 0.7", output);
 		Assert.Contains("label: TinShot2ScoreLabel: 12\nlabel: TinShotMiniScoreLabel: 5\nlabel: CrushBoardScoreLabel: 30", output);
 		Assert.Contains("object: TinShot2ScoreLabel inactive", output);
@@ -61,12 +63,15 @@ public class MenuTests
 	[Fact]
 	public void GameOverCountsTheScoreAndStampsANewBest()
 	{
-		string output = PlayerRun.Run("GameOverMenu", "wait 0.1; show; wait 1.5; show; click PlayAgainButton; wait 0.8; show; wait 0.2",
+		string output = PlayerRun.Run("GameOverMenu", "wait 0.1; show; wait 0.5; show ScoreCountLabel; wait 1; show; click PlayAgainButton; wait 0.8; show; wait 0.2",
 			"ru_RU.UTF-8", "CurrentScore=7\nBestScore=3\n");
 		Assert.Contains("label: ScoreCountLabel: 0\nlabel: BestScoreCaption: Лучший результат:\nlabel: BestScoreLabel: 3", output);
 		Assert.Contains("pref: BestScore = 7\npref: CurrentScore = 7", output.Substring(0, output.IndexOf("sound:")));
 		Assert.Equal(7, PlayerRun.Count(output, "sound: ticScoreSound\n"));
-		InOrder(output, "sound: ticScoreSound", "sound: stampSound", "sound: bestScoreChangeSound", "sound: applauseSound", "sound: sparksInBestScore");
+		// A step every 0.2 s: 0.6 s after the start the count stands at 3.
+		Assert.Contains("object: ScoreCountLabel active\nposition: (0, 0, 0)\nscale: (1, 1, 1)\nlabel: 3\n", output);
+		// The applause is timed from the scene's start, so it comes during the count.
+		InOrder(output, "sound: ticScoreSound", "sound: applauseSound", "sound: stampSound", "sound: bestScoreChangeSound", "sound: sparksInBestScore");
 		Assert.Contains("label: ScoreCountLabel: 7\nlabel: BestScoreCaption: Лучший результат:\nlabel: BestScoreLabel: 7", output);
 		Assert.Contains("label: PlayAgainLabel: ИГРАТЬ ЕЩЕ РАЗ", output);
 		Assert.Contains("object: NewRecordStamp(Clone) at (59, -175, 0)\nobject: StampSmoke(Clone)", output);
@@ -82,7 +87,7 @@ public class MenuTests
 		Assert.Contains("pref: BestScoreClassic = 5", output);
 		Assert.Contains("scene: MainMenu", output);
 
-		output = PlayerRun.Run("TargetsCrusherGameOver", "wait 0.1; show; wait 1.5; show; click PlayAgainButton; wait 1.6", prefs: "CurScoreBoardCrush=12\n");
+		output = PlayerRun.Run("TargetsCrusherGameOver", "wait 0.1; show; wait 3; show; click PlayAgainButton; wait 1.6", prefs: "CurScoreBoardCrush=12\n");
 		Assert.Contains("label: BestScoreLabel: 0", output);
 		Assert.Contains("pref: BestScoreBoardCrush = 12", output.Substring(0, output.IndexOf("sound:")));
 		Assert.Contains("label: ScoreCountLabel: 12\nlabel: BestScoreCaption: Best Score:\nlabel: BestScoreLabel: 12", output);

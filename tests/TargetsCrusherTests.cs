@@ -65,7 +65,7 @@ public class TargetsCrusherTests
 	[Fact]
 	public void CombosPayBonusesUpToSixAndAMissResetsThem()
 	{
-		string output = PlayerRun.Run("TargetsCrusher", "wait 18; " + PlayerRun.Repeat(2, ThrowThroughRing)
+		string output = PlayerRun.Run("TargetsCrusher", "wait 18.1; " + PlayerRun.Repeat(2, ThrowThroughRing)
 			+ "\nshow WhiteScreen; show \"Main Camera\"; show; wait 1; show \"Main Camera\"\n" + PlayerRun.Repeat(5, ThrowThroughRing)
 			+ "\nshow WhiteScreen; wait 1.1; show; press Ball; release 240 600; hit Ball(Clone)#1 FloorCatcher; show");
 		string[] shows = Shows(output);
@@ -100,7 +100,8 @@ public class TargetsCrusherTests
 		Assert.Contains("text: TimeText: 00:20", shows[5]);
 		Assert.DoesNotContain("CanAddTime", shows[5]);
 		Assert.Contains("text: TimeText: 00:18", shows[6]);
-		Assert.Contains("object: CanAddTime(Clone) at (0, -10, 55) velocity (0, 2.89, 0)", shows[6]);
+		// 1.8 from the launch, then the lift of 1.4 a second over the 1.56 s of game time since.
+		Assert.Contains("object: CanAddTime(Clone) at (0, -10, 55) velocity (0, 3.98, 0)", shows[6]);
 		Assert.Contains("sound: explSound", shows[6]);
 		Assert.Contains("text: TimeText: 00:28", shows[7]);
 		Assert.DoesNotContain("CanAddTime", shows[7]);

@@ -55,6 +55,9 @@ public class TinShot2Tests
 		Assert.Equal(90, Math.Sqrt(straight[0] * straight[0] + straight[1] * straight[1] + straight[2] * straight[2]), 1);
 		Assert.Equal(straight, Velocity(shows[3]));
 		Assert.Equal(straight, Velocity(shows[4]));
+		// A hold of 0.55 s of game time is an arc too.
+		float[] between = Velocity(PlayerRun.Run("TinShot2", Open + "; press Ball; wait 0.32; release 240 500; show Ball"));
+		Assert.InRange(Math.Sqrt(between[0] * between[0] + between[1] * between[1] + between[2] * between[2]), 10, 60);
 	}
 
 	[Fact]

@@ -140,10 +140,12 @@ public class ImpulseAndAngleController : MonoBehaviour {
 		if (Input.GetMouseButtonDown (0)) {
 			rayDir = Camera.main.ScreenPointToRay (Input.mousePosition);
 			// hit is kept after the press, and its rigidbody is the one given the velocity when
-			// the throw fires on a later frame.
-			Physics.Raycast (Camera.main.transform.position, rayDir.direction, out hit);
+			// the throw fires on a later frame. A ray that meets nothing touched no ball.
+			if (Physics.Raycast (Camera.main.transform.position, rayDir.direction, out hit))
+				IsItBall ();
+			else
+				isItBall = false;
 			startTargetingTime = Time.time;
-			IsItBall ();
 			if (isItBall == true) {
 				Vector3 vectVar = hit.collider.gameObject.transform.position;
 				touchedBallPos = vectVar;
@@ -155,14 +157,13 @@ public class ImpulseAndAngleController : MonoBehaviour {
 		if (isItBall == true && isShootStarting == true) {
 			isItFirstShoot = false;
 			startShootTime = Time.time;
-			// Holds of 0.6 s or more use the straight throw and holds up to 0.5 s use the arc; a
-			// hold between 0.5 and 0.6 s matches neither branch.
+			// Holds of 0.6 s or more use the straight throw and shorter holds use the arc.
 			if (targetingTime >= 0.6f) {
 				hit.rigidbody.velocity = BallisticVelLess25 ();
 				isShootStarting = false;
 				_risingAngle = 0;
 				risingAngle = 0;
-			} else if (targetingTime <= 0.5f) {
+			} else {
 				float angle = SetAngle ();
 				hit.rigidbody.velocity = BallisticVelMore25 (angle);
 				isShootStarting = false;

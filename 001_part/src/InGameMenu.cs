@@ -223,10 +223,12 @@ public class InGameMenu : MonoBehaviour
 		GUI.Label(new Rect(buttomMultPlaneXPos, buttomMultPlaneYPos, buttomMultPlaneWidth, buttomMultPlaneHeight), string.Empty, buttomMultPlaneStyle);
 		
 		Rect multiplierStarSourceRect = new Rect(102, 119, 62, 62);
-		// This allocates and then discards a texture. CreateMenuTexture builds a fresh texture
-		// from the sheet on every GUI event.
-		multiplierTexture = new Texture2D((int)myResolutionX/14, (int)myResolutionY/14);
-		multiplierTexture = CreateMenuTexture(sourceTex, multiplierStarSourceRect);
+		// The star is cut from the sheet on the first GUI event and kept for the later ones.
+		if(multiplierTexture == null)
+		{
+			multiplierTexture = new Texture2D((int)myResolutionX/14, (int)myResolutionY/14);
+			multiplierTexture = CreateMenuTexture(sourceTex, multiplierStarSourceRect);
+		}
 		int multiplier = ScoreSistem.multiplier;
 		float starMultWigth = Screen.width/6;
 		float starMultHeight = Screen.width/6;

@@ -272,6 +272,9 @@ public class M_Game : MonoBehaviour {
 	public void Level01 () {
 		if (Application.loadedLevelName == "TinShot2" || Application.loadedLevelName == "GameOverMenu" || Application.loadedLevelName == "MainMenu" || Application.loadedLevelName == "GameOverMenuClassic") {
 		startAddcountOfShootings = true;
+		// Level 1 brings back the first light set, which a wrap from the last level would not.
+		dirLight.GetComponent<Light>().color = dirLightColor1;
+		dirLight.transform.rotation = Quaternion.Euler (dirLightRot1);
 		// Cleared at the start of every level so the last-ball state from the previous level does
 		// not carry over.
 		CanDestroyTrigger.lastBallDestroyed = false;
@@ -549,8 +552,8 @@ public class M_Game : MonoBehaviour {
 	public void Level09 () {
 		if (Application.loadedLevelName == "TinShot2" || Application.loadedLevelName == "GameOverMenu" || Application.loadedLevelName == "MainMenu" || Application.loadedLevelName == "GameOverMenuClassic") {
 		startAddcountOfShootings = true;
-		// Switches the directional light to the second colour and angle. Nothing in this method
-		// restores the first set.
+		// Switches the directional light to the second colour and angle. Level01 restores the
+		// first set.
 		dirLight.GetComponent<Light>().color = dirLightColor2;
 		dirLight.transform.rotation = Quaternion.Euler (dirLightRot2);
 		CanDestroyTrigger.lastBallDestroyed = false;

@@ -88,6 +88,7 @@ public class PlayButtonScript : MonoBehaviour
 			if(gameObject.name == "PlayAgainBtn" || gameObject.name == "GoToMainMenuBtn")
 			{
 				gameObject.transform.position = new Vector3(startBtnPos.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
+				getStartTime = true;
 				gameObject.SetActive(false);
 			}
 		}

@@ -8,10 +8,10 @@ public class testGUISliderQuad : MonoBehaviour
 	float xStartPos;
 	float xFinishPos;
 	bool dirToFinish;
+	float slideStartTime;
  	
 	/// <summary>
-	/// Slides a texture across using Time.time, so the position depends on time since launch, not
-	/// since the slide began.
+	/// Slides a texture across and back, each way over 4 s from the time that slide began.
 	/// </summary>
 	public virtual void OnGUI()
 	{
@@ -20,38 +20,40 @@ public class testGUISliderQuad : MonoBehaviour
 		if(dirToFinish)
 		{
 			xPos = xStartPos;
-			xPos = Mathf.Lerp(xStartPos, xFinishPos, Time.time/4);
+			xPos = Mathf.Lerp(xStartPos, xFinishPos, (Time.time - slideStartTime)/4);
 			
 		}
 		if(!dirToFinish)
 		{
 			xPos = xFinishPos;
-			xPos = Mathf.Lerp(xStartPos, xFinishPos, -Time.time/4);
+			xPos = Mathf.Lerp(xFinishPos, xStartPos, (Time.time - slideStartTime)/4);
 		}
 		
 		GUI.Label(new Rect(xPos, yPos, 100, 100), texture);
 	}
 	
 	/// <summary>
-	/// This reads Screen in a MonoBehaviour constructor, which Unity may call off the main thread.
+	/// Reads Screen once the engine has made the component, as a constructor may not.
 	/// </summary>
-	public testGUISliderQuad()
+	public virtual void Awake()
 	{
 		yPos = Screen.width/2 - 50;
 		xFinishPos = Screen.width;
 	}
 
 	/// <summary>
-	/// The parameters are ignored; the fields are compared instead. Between the bounds it returns
-	/// false.
+	/// The parameters are ignored; the fields are compared instead. Between the bounds it keeps the
+	/// direction, and a turn starts the time of the next slide.
 	/// </summary>
 	public virtual bool GetDirection(float startPoint, float finishPoint)
 	{
-		bool myBool = default(bool);
+		bool myBool = dirToFinish;
 		if(xPos < xStartPos || xPos == xStartPos)
 			myBool = true;
 		else if(xPos == xFinishPos || xPos > xFinishPos)
 			myBool = false;
+		if(myBool != dirToFinish)
+			slideStartTime = Time.time;
 		return myBool;
 	}
 }

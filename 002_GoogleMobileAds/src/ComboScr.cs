@@ -113,6 +113,7 @@ public class ComboScr : MonoBehaviour {
 			                                  Quaternion.identity) as GameObject;
 			_multObj.transform.GetChild(0).GetComponent<TextMesh>().text = "5";
 			scoreShowScr.curScore += 5;
+			Instantiate(add5Prefab, addBornPoint, Quaternion.identity);
 			// Включаем анимацию подпрыгивания
 			camAnimator.enabled = true;
 			lastSavedCombo = combo;

@@ -58,10 +58,9 @@ public class ImpulseController : MonoBehaviour {
 	private void ShootBall () {
 		if (Input.GetMouseButtonDown(0)) {
 			rayDir = Camera.main.ScreenPointToRay(Input.mousePosition);
-			// The result is not checked; if the ray hits nothing, IsItBall reads a null collider.
-			Physics.Raycast(Camera.main.transform.position, rayDir.direction, out hit);
-
-			IsItBall();
+			// A ray that meets nothing touched no ball.
+			if (Physics.Raycast(Camera.main.transform.position, rayDir.direction, out hit)) IsItBall();
+			else isItBall = false;
 
 			if (isItBall) {
 				Vector3 _screenPoint = hit.collider.gameObject.transform.position;

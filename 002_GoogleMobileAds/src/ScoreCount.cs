@@ -117,7 +117,7 @@ public class ScoreCount : MonoBehaviour {
 						}
 
 
-						nextCountTime = Time.time*countSpeed;
+						nextCountTime = Time.time + countSpeed;
 				
 					
 					label.text = scoreForShowing.ToString();

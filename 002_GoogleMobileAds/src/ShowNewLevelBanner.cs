@@ -44,11 +44,11 @@ public class ShowNewLevelBanner : MonoBehaviour {
 	#endregion
 
 	void Start () {
-		PlayerPrefs.SetInt("UnlockNewLevels1", 1);
 		if (!PlayerPrefs.HasKey("UnlockNewLevels1")) {
 			// The banner object is activated before its labels are filled in.
 			NGUITools.SetActive(bannerBtnGO, true);
 			ShowText();
 		}
+		PlayerPrefs.SetInt("UnlockNewLevels1", 1);
 	}
 }

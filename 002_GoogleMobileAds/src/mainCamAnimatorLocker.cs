@@ -1,7 +1,7 @@
 /*
- * Lets the camera's shake Animator run for 2 s, then disables it and puts the camera back at
- * startCamPos. StopShakeCamera re-arms startLocking, so while the Animator component exists this
- * reset repeats every 2 s.
+ * Lets the camera's shake Animator run for shakeAnimTime (0.8 s in TargetsCrusher, else 2 s), then
+ * disables it and puts the camera back at startCamPos. StopShakeCamera re-arms startLocking, so
+ * while the Animator component exists this reset repeats every shakeAnimTime.
  */
 using UnityEngine;
 
@@ -41,7 +41,7 @@ public class MainCamAnimatorLocker : MonoBehaviour {
 	{
 		if(animator && startLocking)
 		{
-	      	Invoke("StopShakeCamera",2F);
+	      	Invoke("StopShakeCamera",shakeAnimTime);
 			startLocking = false;
 		}
 	}

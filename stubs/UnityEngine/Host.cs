@@ -42,6 +42,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static GameObject mouseTarget;
 		static int frameCount;
+		static float fixedTime;
 		internal static bool loading;
 		internal static string pendingLevel;
 		internal static readonly List<Object> destroyQueue = new List<Object>();
@@ -182,6 +183,14 @@ namespace UnityEngine
 			foreach (var click in now)
 			{
 				if (click.Key) SendAll(click.Key, click.Value, null);
+			}
+			// FixedUpdate once for each 0.02 s physics step of game time that this frame covers.
+			for (fixedTime += Time.deltaTime; fixedTime >= 0.02f; fixedTime -= 0.02f)
+			{
+				foreach (MonoBehaviour mb in live)
+				{
+					if (mb.started && Alive(mb)) Send(mb, "FixedUpdate", null);
+				}
 			}
 			foreach (MonoBehaviour mb in live)
 			{
