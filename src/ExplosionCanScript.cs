@@ -35,7 +35,7 @@ public class ExplosionCanScript : MonoBehaviour{
 		guiController = GameObject.Find("GUIController");
 		// This needs the GUIController object and its ImpulseAndAngleController to exist when
 		// Start runs, because the shake depends on the animator found here.
-		animator = ((ImpulseAndAngleController)guiController.GetComponent(typeof(ImpulseAndAngleController))).mainCamAnimator;
+		animator = guiController.GetComponent<ImpulseAndAngleController>().mainCamAnimator;
 		mainCam = GameObject.Find("Main Camera");
 	}
 	

@@ -85,13 +85,13 @@ public class IsBtnPress : MonoBehaviour
 				isPauseOn = !isPauseOn;
 				if(isPauseOn)
 				{
-					((GameObject.Find("ReloadBtn").GetComponent(typeof(GUITexture))) as GUITexture).enabled = false;
+					GameObject.Find("ReloadBtn").GetComponent<GUITexture>().enabled = false;
 					
 					
 				}
 				else if(!isPauseOn)
 				{
-					((GameObject.Find("ReloadBtn").GetComponent(typeof(GUITexture))) as GUITexture).enabled = true;
+					GameObject.Find("ReloadBtn").GetComponent<GUITexture>().enabled = true;
 					
 				}
 			}

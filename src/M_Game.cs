@@ -398,7 +398,7 @@ public class M_Game : MonoBehaviour {
 		// The loop runs for i = -1, 0 and 1, placing cans at x = -3, 0 and 3 on the bottom row.
 		// With the red and green cans that makes the 5 counted below.
 		for (int i = -1; i < 2; i ++) {
-			Instantiate (blueCan, new Vector3(3*(float)i, 2.540988f, 65), Quaternion.identity);
+			Instantiate (blueCan, new Vector3(3*i, 2.540988f, 65), Quaternion.identity);
 		}
 		Instantiate (greenCan, new Vector3(2.5f, y2Floor, 65), Quaternion.identity);
 		cansInLevel = 5;
@@ -817,7 +817,7 @@ public class M_Game : MonoBehaviour {
 		// The loop runs for i = 0 and 1, placing cans at x = 0 and 3. With the can at -4.5 that
 		// makes the bottom row three wide.
 		for (int i = 0; i < 2; i ++) {
-			Instantiate (blueCan, new Vector3(3*(float)i, y1Floor, 65), Quaternion.identity);
+			Instantiate (blueCan, new Vector3(3*i, y1Floor, 65), Quaternion.identity);
 		}
 		Instantiate (blueCan, new Vector3(3.5f, y2Floor, 65), Quaternion.identity);
 		Instantiate (blueCan, new Vector3(-0.5f, y2Floor, 65), Quaternion.identity);
@@ -916,9 +916,8 @@ public class M_Game : MonoBehaviour {
 		
 		Instantiate (blueCan, new Vector3(0 , y3Floor, 65), Quaternion.identity);
 
-		// The pendulum prefab holds one can, which is included in the count of 7, six stacked plus
-		// one. The local reference is not used again in this method.
-		GameObject mayatnikCanSub1 = (GameObject)Instantiate (mayatnikWithCan, mayatnikWithCan.transform.position, Quaternion.identity);
+		// The pendulum prefab holds one can, which is included in the count of 7, six stacked plus one.
+		Instantiate (mayatnikWithCan, mayatnikWithCan.transform.position, Quaternion.identity);
 
 		cansInLevel = 7;
 		spotLight1.GetComponent<Light>().color = new Color (0f, 0.0863f, 0.3098f, 1f);
@@ -978,7 +977,7 @@ public class M_Game : MonoBehaviour {
 		Instantiate (greenCan, new Vector3(-0.2199454f, 10.42807f, 65), Quaternion.identity);
 		Instantiate (blueCan, new Vector3(3.184606f, 10.42807f, 65), Quaternion.identity);
 
-		GameObject mayatnikCanSub1 = (GameObject)Instantiate (mayatnikWithCan, mayatnikWithCan.transform.position, Quaternion.identity);
+		Instantiate (mayatnikWithCan, mayatnikWithCan.transform.position, Quaternion.identity);
 
 		// Six placed cans plus the one on the pendulum.
 		cansInLevel = 7;

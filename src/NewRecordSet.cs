@@ -92,7 +92,7 @@ public class NewRecordSet : MonoBehaviour {
 			stampClone = NGUITools.AddChild(gameObject, stampPrefab);
 			// The stamp is placed at local position (59, -175) inside this panel and tilted 13.8
 			// degrees about Z.
-			stampClone.transform.localPosition = (Vector2)new Vector2(59f, -175f);
+			stampClone.transform.localPosition = new Vector2(59f, -175f);
 			stampClone.transform.localRotation = Quaternion.Euler(new Vector3(0f, 0f, 13.8f));
 			Invoke("ChangeBestScore", 0.6f);
 			Invoke("InstSmoke", 0.3f);

@@ -12,7 +12,7 @@ public class SetLightInStartConditions : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		myLight = (Light)gameObject.GetComponent(typeof(Light));
+		myLight = gameObject.GetComponent<Light>();
 	}
 	
 	public virtual void Update()

@@ -7,7 +7,7 @@ public class StayBallAtLevelBug : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		impulseAndAngleCtrlAccess = (ImpulseAndAngleController)GetComponent(typeof(ImpulseAndAngleController));
+		impulseAndAngleCtrlAccess = GetComponent<ImpulseAndAngleController>();
 	}
 	
 	public virtual void Update()
