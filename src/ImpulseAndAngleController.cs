@@ -76,12 +76,11 @@ public class ImpulseAndAngleController : MonoBehaviour {
 	
 	// care: function to get shooting direction
 	public void GetShootDirection (){
-		bool shooting = true;
 			posFingerDown = touchedBallPos;
 		if (Input.GetMouseButtonUp (0)) {
 			mousePos = Input.mousePosition;
 			posFingerUp = Camera.main.ScreenToWorldPoint (new Vector3 (mousePos.x, mousePos.y, 65));
-			if (!isShootStarting && isItBall == shooting) {
+			if (!isShootStarting && isItBall) {
 				isShootStarting = true;
 			}
 			endTargetingTime = Time.time;
@@ -147,8 +146,7 @@ public class ImpulseAndAngleController : MonoBehaviour {
 				isItBall = false;
 			startTargetingTime = Time.time;
 			if (isItBall == true) {
-				Vector3 vectVar = hit.collider.gameObject.transform.position;
-				touchedBallPos = vectVar;
+				touchedBallPos = hit.collider.gameObject.transform.position;
 			}
 			else if (isItBall == false)
 				return;

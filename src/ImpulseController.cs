@@ -63,8 +63,7 @@ public class ImpulseController : MonoBehaviour {
 			else isItBall = false;
 
 			if (isItBall) {
-				Vector3 _screenPoint = hit.collider.gameObject.transform.position;
-				touchedBallPos = _screenPoint;
+				touchedBallPos = hit.collider.gameObject.transform.position;
 			}
 		}
 

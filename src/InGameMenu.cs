@@ -56,10 +56,9 @@ public class InGameMenu : MonoBehaviour
 		int endY = (int)sourceTextureRect.height;
 		
 		Color[] pix = sourceTexture.GetPixels(startX,startY, endX, endY);
-		Texture2D newDestroy;
 		// The new texture is created at exactly width x height so that SetPixels gets an array of
 		// matching length.
-		newDestroy = new Texture2D(endX, endY);
+		Texture2D newDestroy = new Texture2D(endX, endY);
 		
 		newDestroy.SetPixels( pix );
 		newDestroy.Apply();
@@ -77,23 +76,20 @@ public class InGameMenu : MonoBehaviour
 		// Sizes come from screen width so the button stays square on any aspect ratio. On 480x800,
 		// for example, it is 60x60 at x=24 and y=800-32-40=728.
 		Rect pauseBtnRect = new Rect(screenWidth/20, (screenHeight - screenHeight/25 - screenWidth/12), screenWidth/8, screenWidth/8);
-		// This texture is replaced by CreateMenuTexture below; only the returned texture is used.
-		Texture2D pauseButton = new Texture2D(43, 43);
 		pauseBtn.transform.position = new Vector3(0, 0, 0); // position
 		// The near-zero scale, together with the zero position, makes the GUITexture draw at its
 		// pixelInset size alone.
 		pauseBtn.transform.localScale = new Vector3(0.0001f, 0.0001f, 0); // scale
-		pauseButton = CreateMenuTexture(sourceTex, sourcePauseBtnRect);
+		Texture2D pauseButton = CreateMenuTexture(sourceTex, sourcePauseBtnRect);
 		pauseBtn.texture = pauseButton;
 		pauseBtn.pixelInset = pauseBtnRect;
 		
 		// back to main menu button
 		backToMainMenuBtnClone = backToMainMenuBtn;
 		Rect sourceMainMenuRect = new Rect(0, 213, 43, 43);
-		Texture2D mainMenuButton = new Texture2D(43, 43);
 		backToMainMenuBtnClone.transform.position = new Vector3(0, 0, 0.1f); // position
 		backToMainMenuBtnClone.transform.localScale = new Vector3(0.0001f, 0.0001f, 0); // scale
-		mainMenuButton = CreateMenuTexture(sourceTex, sourceMainMenuRect);
+		Texture2D mainMenuButton = CreateMenuTexture(sourceTex, sourceMainMenuRect);
 		// No pixelInset is set here because SlideBackAndSoundBtn places this button every frame.
 		backToMainMenuBtnClone.texture = mainMenuButton;
 		
@@ -101,10 +97,9 @@ public class InGameMenu : MonoBehaviour
 		Rect sourceRelBtnRect = new Rect(0, 165, 43, 43);
 		// This mirrors the pause button: the right edge keeps the same screenWidth/20 margin.
 		Rect RelBtnRect = new Rect((screenWidth - screenWidth/20 - screenWidth/8), (screenHeight - screenHeight/25 - screenWidth/12), screenWidth/8, screenWidth/8);
-		Texture2D reloadButton = new Texture2D(43, 43);
 		relBtn.transform.position = new Vector3(0, 0, 0); // position
 		relBtn.transform.localScale = new Vector3(0.0001f, 0.0001f, 0); // scale
-		reloadButton = CreateMenuTexture(sourceTex, sourceRelBtnRect);
+		Texture2D reloadButton = CreateMenuTexture(sourceTex, sourceRelBtnRect);
 		relBtn.texture = reloadButton;
 		relBtn.pixelInset = RelBtnRect;
 		
@@ -112,8 +107,6 @@ public class InGameMenu : MonoBehaviour
 		// Both sound textures are cut once so that toggling later only swaps references.
 		Rect sourceSoundOnRect = new Rect(46, 213, 43, 43);
 		Rect sourceSoundOffRect = new Rect(46, 165, 43, 43);
-		soundOnTexture = new Texture2D(43, 43);
-		soundOffTexture = new Texture2D(43, 43);
 		soundBtn.transform.position = new Vector3(0, 0, 0.1f); // position
 		soundBtn.transform.localScale = new Vector3(0.0001f, 0.0001f, 0); // scale
 		soundOnTexture = CreateMenuTexture(sourceTex, sourceSoundOnRect);
@@ -226,7 +219,6 @@ public class InGameMenu : MonoBehaviour
 		// The star is cut from the sheet on the first GUI event and kept for the later ones.
 		if(multiplierTexture == null)
 		{
-			multiplierTexture = new Texture2D((int)myResolutionX/14, (int)myResolutionY/14);
 			multiplierTexture = CreateMenuTexture(sourceTex, multiplierStarSourceRect);
 		}
 		int multiplier = ScoreSistem.multiplier;

@@ -47,7 +47,7 @@ public class IsBtnPress : MonoBehaviour
 		if(alpha != 0)
 			blackPauseScreen.SetActive(true);
 		// Fades at 0.4 alpha per second up to 0.6, so a full fade takes 1.5 seconds.
-		alpha += 1*0.4f*Time.deltaTime;
+		alpha += 0.4f*Time.deltaTime;
 		alpha = Mathf.Clamp(alpha, 0, 0.6f);
 		Color pauseScreenColor = blackPauseScreen.renderer.material.color;
 		pauseScreenColor.a = alpha;
@@ -55,7 +55,7 @@ public class IsBtnPress : MonoBehaviour
 	}
 	public virtual void PauseFadeIn()
 	{
-		alpha -= 1*0.4f*Time.deltaTime;
+		alpha -= 0.4f*Time.deltaTime;
 		alpha = Mathf.Clamp(alpha, 0, 0.6f);
 		Color pauseScreenColor = blackPauseScreen.renderer.material.color;
 		pauseScreenColor.a = alpha;

@@ -80,7 +80,6 @@ public class PlayButtonScript : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool startfunc = true;
 		if(GameOverScript.gameOver)
 			StartCoroutine(StartMoveBtn());
 		else if(!GameOverScript.gameOver)
@@ -103,7 +102,7 @@ public class PlayButtonScript : MonoBehaviour
 		else if(!isPlayBtnDown)
 		{
 			gameObject.transform.localScale = Vector3.Lerp(gameObject.transform.localScale, startScale, Time.deltaTime * 5);
-			if(gameObject.name == "PlayAgainBtn" && startFunction == startfunc && GameOverScript.gameOver)
+			if(gameObject.name == "PlayAgainBtn" && startFunction && GameOverScript.gameOver)
 			{
 				GameObject[] cans = GameObject.FindGameObjectsWithTag("Can");
 				ImpulseAndAngleController.countOfShootings = 3;
@@ -125,7 +124,7 @@ public class PlayButtonScript : MonoBehaviour
 				spotLight2.intensity = 4.39f;
 			}
 			
-			if(gameObject.name == "GoToMainMenuBtn" && startFunction == startfunc)
+			if(gameObject.name == "GoToMainMenuBtn" && startFunction)
 			{
 				GameOverScript.gameOver = false;
 				Application.LoadLevel("MainMenu");

@@ -22,9 +22,8 @@ public class SetLightInStartConditions : MonoBehaviour
 	
 	public virtual void SetStartConditions()
 	{
-		bool sw = true;
 		// && binds before ||, so game over alone is enough to reset.
-		if(M_Game.cansInLevel == 0 && PlayerPrefs.GetInt("StartNextLevel") == 1  || GameOverScript.gameOver == sw)
+		if(M_Game.cansInLevel == 0 && PlayerPrefs.GetInt("StartNextLevel") == 1  || GameOverScript.gameOver)
 		{
 			if(gameObject.name == "Directional light")
 			{

@@ -56,8 +56,7 @@ public class TargetCreator : MonoBehaviour {
 			} else if(i == 12){
 				curControl = control12;
 			}
-			GameObject newTarget;
-			newTarget = Instantiate(targetPrefab) as GameObject;
+			GameObject newTarget = Instantiate(targetPrefab) as GameObject;
 	
 			newTarget.GetComponent<Animator>().runtimeAnimatorController = curControl;
 			newTarget.GetComponent<MeshRenderer>().enabled = true;

@@ -19,13 +19,11 @@ public class testGUISliderQuad : MonoBehaviour
 		
 		if(dirToFinish)
 		{
-			xPos = xStartPos;
 			xPos = Mathf.Lerp(xStartPos, xFinishPos, (Time.time - slideStartTime)/4);
 			
 		}
 		if(!dirToFinish)
 		{
-			xPos = xFinishPos;
 			xPos = Mathf.Lerp(xFinishPos, xStartPos, (Time.time - slideStartTime)/4);
 		}
 		
