@@ -22,7 +22,7 @@ public class GameOverScript : MonoBehaviour {
 	
 	public void GameOver () {
 		if (M_Game.cansInLevel > 0 && !CanMovingDef.isMovinCans && 
-		    ImpulseAndAngleController.countOfShootings + 1 < 1){
+		    ImpulseAndAngleController.countOfShootings < 0){
 			gameOver = true;
 			ScoreSistem.startMultiplShowing = false;
 			ImpulseAndAngleController.isItFirstShoot = true;

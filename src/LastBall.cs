@@ -6,7 +6,7 @@ public class LastBall : MonoBehaviour
 	public virtual void IsItLastBall()
 	{
 		// True only when countOfShootings is 0 or less.
-		if((ImpulseAndAngleController.countOfShootings + 1) > 1)
+		if(ImpulseAndAngleController.countOfShootings > 0)
 		{itIsLastBall = false;}
 		else
 		{itIsLastBall = true;}

@@ -139,14 +139,14 @@ public class M_Game : MonoBehaviour {
 			// CansInstantiate sets cansInLevel and startInstBall. It must run before the ball
 			// check below, which reads startInstBall.
 			CansInstantiate ();
-            // countOfShootings + 1 > 1 is the same as countOfShootings > 0. With shots in reserve
-            // a normal ball is spawned. At zero or below, the last ball is spawned instead.
-            if (startInstBall && ImpulseAndAngleController.countOfShootings + 1 > 1)
+            // With shots in reserve a normal ball is spawned. At zero or below, the last ball is
+            // spawned instead.
+            if (startInstBall && ImpulseAndAngleController.countOfShootings > 0)
             {
                 CanDestroyTrigger.BallInstantiate ();
 				thereIsBall = true;
 				startInstBall = false;
-			} else if (startInstBall && ImpulseAndAngleController.countOfShootings + 1 <= 1)
+			} else if (startInstBall && ImpulseAndAngleController.countOfShootings <= 0)
 				{
                 CanDestroyTrigger.LastBallInstantiate ();
                 thereIsBall = true;
@@ -157,10 +157,10 @@ public class M_Game : MonoBehaviour {
             ImpulseAndAngleController.startShootTime = 1f;
 			startNextLevel = false;
 		} else if (!startNextLevel && !GameOverScript.gameOver && !thereIsBall) {
-			if (ImpulseAndAngleController.countOfShootings + 1 > 1) {
+			if (ImpulseAndAngleController.countOfShootings > 0) {
                 CanDestroyTrigger.BallInstantiate();
                 thereIsBall = true;
-			} else if (ImpulseAndAngleController.countOfShootings + 1 <= 1 && !CanMovingDef.isMovinCans) {
+			} else if (ImpulseAndAngleController.countOfShootings <= 0 && !CanMovingDef.isMovinCans) {
                 print ("LAST BALL INST!!!");
                 CanDestroyTrigger.LastBallInstantiate();
                 thereIsBall = true;
