@@ -39,7 +39,7 @@ public class ImpulseAndAngleController : MonoBehaviour {
 	public void Awake(){
 		// Runs the game 1.7 times faster than real time, which also speeds up physics and every
 		// fade based on Time.deltaTime.
-		Time.timeScale = 1.7f;
+		Time.timeScale = TimeScale.standTimeScale;
 		mainCamAnimator.enabled = false;
 	}
 	
