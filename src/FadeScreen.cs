@@ -13,8 +13,8 @@ public class FadeScreen : MonoBehaviour {
 	public static float alpha = 1.0f;
 	public static float alphaForPause = 1.0f;
 	public static int fadeDir = 1;
-	public static int _fadeDir = 1;
-	public static float _to = 1;
+	public static int fadeDirForPause = 1;
+	public static float toForPause = 1;
 	
 	//Texture2D for comon fadeOut 
 	public Texture2D fadeOutTexture;
@@ -37,8 +37,8 @@ public class FadeScreen : MonoBehaviour {
 		// Clamping to the cap makes a fade-out during pause stop at half opacity.
 		alpha = Mathf.Clamp(alpha, 0, FadeScreen.to);
 		
-		alphaForPause += _fadeDir * fadeSpeed*Time.deltaTime;
-		alphaForPause = Mathf.Clamp(alphaForPause, 0, FadeScreen._to);
+		alphaForPause += fadeDirForPause * fadeSpeed*Time.deltaTime;
+		alphaForPause = Mathf.Clamp(alphaForPause, 0, FadeScreen.toForPause);
 		
 		Color guiColor = GUI.color;
 		guiColor.a = FadeScreen.alpha;

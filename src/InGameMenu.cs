@@ -52,17 +52,17 @@ public class InGameMenu : MonoBehaviour
 	{
 		int startX = (int)sourceTextureRect.x;
 		int startY= (int)sourceTextureRect.y;
-		int endX = (int) sourceTextureRect.width;
-		int endY = (int)sourceTextureRect.height;
+		int width = (int) sourceTextureRect.width;
+		int height = (int)sourceTextureRect.height;
 		
-		Color[] pix = sourceTexture.GetPixels(startX,startY, endX, endY);
+		Color[] pix = sourceTexture.GetPixels(startX,startY, width, height);
 		// The new texture is created at exactly width x height so that SetPixels gets an array of
 		// matching length.
-		Texture2D newDestroy = new Texture2D(endX, endY);
+		Texture2D newTexture = new Texture2D(width, height);
 		
-		newDestroy.SetPixels( pix );
-		newDestroy.Apply();
-		return newDestroy;
+		newTexture.SetPixels( pix );
+		newTexture.Apply();
+		return newTexture;
 	}
 	
 	public virtual void Awake()
@@ -96,12 +96,12 @@ public class InGameMenu : MonoBehaviour
 		// reload button
 		Rect sourceRelBtnRect = new Rect(0, 165, 43, 43);
 		// This mirrors the pause button: the right edge keeps the same screenWidth/20 margin.
-		Rect RelBtnRect = new Rect((screenWidth - screenWidth/20 - screenWidth/8), (screenHeight - screenHeight/25 - screenWidth/12), screenWidth/8, screenWidth/8);
+		Rect relBtnRect = new Rect((screenWidth - screenWidth/20 - screenWidth/8), (screenHeight - screenHeight/25 - screenWidth/12), screenWidth/8, screenWidth/8);
 		relBtn.transform.position = new Vector3(0, 0, 0); // position
 		relBtn.transform.localScale = new Vector3(0.0001f, 0.0001f, 0); // scale
 		Texture2D reloadButton = CreateMenuTexture(sourceTex, sourceRelBtnRect);
 		relBtn.texture = reloadButton;
-		relBtn.pixelInset = RelBtnRect;
+		relBtn.pixelInset = relBtnRect;
 		
 		
 		// Both sound textures are cut once so that toggling later only swaps references.

@@ -563,12 +563,11 @@ public class M_Game : MonoBehaviour {
 		Instantiate (blueCan, new Vector3(-1.5f, y2Floor, 65), Quaternion.identity);
 		Instantiate (blueCan, new Vector3(1.5f, y2Floor, 65), Quaternion.identity);
 		Instantiate (blueCan, new Vector3(0f, y3Floor, 65), Quaternion.identity);
-		// This local variable hides the redCanSpecial field, so the field is not changed. The can
-		// is laid on its side far to the right.
-		GameObject redCanSpecial = (GameObject)Instantiate (redCan, new Vector3(15.22f, 3.75f, 60.426f), Quaternion.Euler (new Vector3(90, 0, 0)));
+		// The can is laid on its side far to the right.
+		GameObject rollingRedCan = (GameObject)Instantiate (redCan, new Vector3(15.22f, 3.75f, 60.426f), Quaternion.Euler (new Vector3(90, 0, 0)));
 		Instantiate (woodBox3, new Vector3(-2.16847f, -0.5237f, 60.6174f), Quaternion.Euler (new Vector3(276.725f, 270, 180)));
 		// A small leftward impulse starts the side can rolling toward the play area.
-		redCanSpecial.rigidbody.AddForceAtPosition (new Vector3 (-0.1f, 0f, 0f), redCanSpecial.transform.position, ForceMode.Impulse);
+		rollingRedCan.rigidbody.AddForceAtPosition (new Vector3 (-0.1f, 0f, 0f), rollingRedCan.transform.position, ForceMode.Impulse);
 		// Six stacked cans plus the rolling can.
 		cansInLevel = 7;
 		signDanger.SetActive (true);
@@ -1158,8 +1157,8 @@ public class M_Game : MonoBehaviour {
 
 			// Most of this level's boxes are rescaled per instance to build a tiered frame, so the
 			// prefabs keep their own scale.
-			GameObject woodBox2Spec3 = (GameObject)Instantiate (woodBox1, new Vector3(-3.327095f, 3.245441f, 64.79951f), Quaternion.Euler (new Vector3(0, 0, 0)));
-			woodBox2Spec3.transform.localScale = new Vector3 (0.7108302f, 4.924632f, 2.507608f);
+			GameObject woodBox1Spec2 = (GameObject)Instantiate (woodBox1, new Vector3(-3.327095f, 3.245441f, 64.79951f), Quaternion.Euler (new Vector3(0, 0, 0)));
+			woodBox1Spec2.transform.localScale = new Vector3 (0.7108302f, 4.924632f, 2.507608f);
 			GameObject woodBox1Spec3 = (GameObject)Instantiate (woodBox1, new Vector3(3.322443f, 3.245441f, 64.79951f), Quaternion.Euler (new Vector3(0, 0, 0)));
 			woodBox1Spec3.transform.localScale = new Vector3 (0.7108302f, 4.924632f, 2.507608f);
 			GameObject woodBox2Spec4 = (GameObject)Instantiate (woodBox2, new Vector3(-0.02523259f, 6.06447f, 64.49089f), Quaternion.Euler (new Vector3(0, -2.13031f, 90)));

@@ -61,8 +61,8 @@ public class NewRecordSet : MonoBehaviour {
 	//smoke
 	public ParticleRenderer smoke;
 	
-	//startChBSc
-	private bool startChBSc = true;
+	//startChangeBestScore
+	private bool startChangeBestScore = true;
 	
 	//stampClone
 	private GameObject stampClone;
@@ -105,7 +105,7 @@ public class NewRecordSet : MonoBehaviour {
 	
 	//ChangeBestScore
 	private void ChangeBestScore(){
-		if(startChBSc){
+		if(startChangeBestScore){
 			print("olololololo!!!!!!");
 			// Uses the same scene-to-key mapping as BestScore and rereads the stored value for
 			// this mode.
@@ -122,7 +122,7 @@ public class NewRecordSet : MonoBehaviour {
 			// reaches its end value.
 			bestScorePT.Play(true);
 			audio.PlayOneShot(bestScoreChangeSound);		
-			startChBSc = false;
+			startChangeBestScore = false;
 		}
 	}
 	

@@ -45,13 +45,13 @@ public class testGUISliderQuad : MonoBehaviour
 	/// </summary>
 	public virtual bool GetDirection(float startPoint, float finishPoint)
 	{
-		bool myBool = dirToFinish;
+		bool toFinish = dirToFinish;
 		if(xPos < xStartPos || xPos == xStartPos)
-			myBool = true;
+			toFinish = true;
 		else if(xPos == xFinishPos || xPos > xFinishPos)
-			myBool = false;
-		if(myBool != dirToFinish)
+			toFinish = false;
+		if(toFinish != dirToFinish)
 			slideStartTime = Time.time;
-		return myBool;
+		return toFinish;
 	}
 }
