@@ -22,7 +22,6 @@ public class InGameMenu : MonoBehaviour
 	public GUIStyle scoreStyle; // GUIStyle for score
 	public GUIStyle multiplierStyle;
 	public GUIStyle buttomMultPlaneStyle;
-	float myResolutionX;
 	float myResolutionY;
 
 	float buttomMultPlaneXPos;
@@ -147,7 +146,6 @@ public class InGameMenu : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		myResolutionX = Screen.width;
 		myResolutionY = Screen.height;
 		
 		scoreStyle.normal.textColor = Color.white;
